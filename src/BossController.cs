@@ -7,7 +7,7 @@ public class BossController : MonoBehaviour
     
 
     private Transform BossTs;
-    private SpriteRenderer BoosSR;
+    private SpriteRenderer BossSR;
 
     private Vector3 SmallSize;
     private Vector3 NormalSize;
@@ -27,7 +27,7 @@ public class BossController : MonoBehaviour
         this.SmallSize = new Vector3(0.9f, 0.9f, 0.9f);
 
         this.BossTs = this.GetComponent<Transform>();
-        this.BoosSR = this.GetComponent<SpriteRenderer>();
+        this.BossSR = this.GetComponent<SpriteRenderer>();
 
         this.shaderGUItext = Shader.Find("GUI/Text Shader");
         this.shaderSpritesDefault = Shader.Find("Sprites/Default");
@@ -42,7 +42,7 @@ public class BossController : MonoBehaviour
             this.BossTs.localScale = this.SmallSize;
             // The text shader draws every opaque pixel in one colour, giving the silhouette;
             // material gives this renderer its own copy.
-            this.BoosSR.material.shader = this.shaderGUItext;
+            this.BossSR.material.shader = this.shaderGUItext;
         }
     }
     void OnMouseUp()
@@ -50,7 +50,7 @@ public class BossController : MonoBehaviour
         if (!this.GC.WindowHasOpen)
         {
             this.BossTs.localScale = this.NormalSize;
-            this.BoosSR.material.shader = this.shaderSpritesDefault;
+            this.BossSR.material.shader = this.shaderSpritesDefault;
         }
     }
 }
