@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // One class, so the tests run one at a time on the stand-in's one scene, which each loads anew.
-public class JobTests
+public class ScriptTests
 {
     private static void Press(string name, string message = "OnMouseDown") => GameObject.Find(name).SendMessage(message);
 
